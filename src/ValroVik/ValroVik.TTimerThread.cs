@@ -13,6 +13,8 @@ namespace ValroVik
 	[TUnitName("ValroVik")]
 	public partial class TTimerThread : Borland.Vcl.TThread
 	{
+		internal TValroVik Owner;
+		internal bool Disposed_;
 		protected internal void DoExecute() {
 			if (Owner.FOnTimer != null) {
 				Owner.FOnTimer(Owner);
@@ -91,7 +93,7 @@ namespace ValroVik
 				FInstanceTypeHandle = typeof(TTimerThread).TypeHandle;
 				FClassParent = Borland.Vcl.TThread.__n91075248e8f09c5a3bfe1d5a.__nb235c1e93c71e7796b98d39c;
 			}
-			public override object __n44d8890f883820620ec58307(TValroVik AOwner) {
+			public virtual object __n44d8890f883820620ec58307(TValroVik AOwner) {
 				object Result;
 				Result = new ValroVik.TTimerThread(AOwner);
 				return Result;

@@ -16,6 +16,18 @@ namespace ValroVik
 	[TUnitName("ValroVik")]
 	public partial class TValroVik : System.ComponentModel.Component, System.IDisposable, Borland.Vcl.__nee4b568280f14116b953c323, Borland.Vcl.__n529e580687b6b2426e710764
 	{
+		internal bool FEnabled;
+		internal double FInterval;
+		internal TThreadPriority FPriority;
+		internal TNotifyEvent FOnTimer;
+		internal TTimerThread FTimerThread;
+		internal bool FNeedSynchronization;
+		internal double FVersion;
+		internal bool FRegistered;
+		internal bool FCycled;
+		internal int FRepeatCount;
+		internal int FCounter;
+		internal bool Disposed_;
 		/// <summary>
 		/// Acts only on a real change. Setting the current value does not restart the thread or
 		/// reset the counter, unlike Start and Stop.
