@@ -27,9 +27,18 @@ namespace Borland.Vcl
 				Default();
 			}
 		}
-		static void SetState(Component C, TComponentState Flag, bool Value) {
+		/// <summary>
+		/// Sets or clears the flag, and with Children also on every component that C owns, all
+		/// the way down.
+		/// </summary>
+		static void SetState(Component C, TComponentState Flag, bool Value, bool Children = false) {
 			TComponentSite Site = GetSiteObject(C);
 			Site.ComponentState = Value ? Site.ComponentState | Flag : Site.ComponentState & ~Flag;
+			if (Children) {
+				foreach (Component Child in Site.Components.ToArray()) {
+					SetState(Child, Flag, Value, true);
+				}
+			}
 		}
 		public static TComponentSite GetSiteObject(Component C) {
 			return Sites.GetValue(C, X => new TComponentSite());
@@ -175,10 +184,7 @@ namespace Borland.Vcl
 			}
 		}
 		public static void Destroying(Component C) {
-			SetState(C, TComponentState.csDestroying, true);
-			foreach (Component Child in GetSiteObject(C).Components.ToArray()) {
-				Destroying(Child);
-			}
+			SetState(C, TComponentState.csDestroying, true, true);
 		}
 		/// <summary>
 		/// A non-visual component has no parent.
@@ -199,18 +205,10 @@ namespace Borland.Vcl
 			return GetSiteObject(C).ComponentState;
 		}
 		public static void SetDesigning(Component C, bool Value, bool SetChildren) {
-			SetState(C, TComponentState.csDesigning, Value);
-			if (SetChildren) {
-				foreach (Component Child in GetSiteObject(C).Components.ToArray()) {
-					SetDesigning(Child, Value, true);
-				}
-			}
+			SetState(C, TComponentState.csDesigning, Value, SetChildren);
 		}
 		public static void SetAncestor(Component C, bool Value) {
-			SetState(C, TComponentState.csAncestor, Value);
-			foreach (Component Child in GetSiteObject(C).Components.ToArray()) {
-				SetAncestor(Child, Value);
-			}
+			SetState(C, TComponentState.csAncestor, Value, true);
 		}
 		public static void SetInline(Component C, bool Value) {
 			SetState(C, TComponentState.csInline, Value);

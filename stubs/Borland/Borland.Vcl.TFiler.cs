@@ -80,13 +80,14 @@ namespace Borland.Vcl
 			DefinePropertiesOf(C, Writer);
 		}
 		public static void ReadState(Component C, TReader Reader) {
+			List<PropertyDescriptor> Properties = new List<PropertyDescriptor>(Streamed(C));
 			SetState(C, TComponentState.csReading | TComponentState.csLoading, true);
 			try {
 				foreach (KeyValuePair<string, string> Property in Reader.Properties) {
 					if (Property.Key == "Name") {
 						Call(C, I => I.SetName(Property.Value), () => SetName(C, Property.Value));
 					}
-					foreach (PropertyDescriptor P in Streamed(C)) {
+					foreach (PropertyDescriptor P in Properties) {
 						if (P.Name == Property.Key) {
 							P.SetValue(C, P.Converter.ConvertFromInvariantString(Property.Value));
 						}
