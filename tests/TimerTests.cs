@@ -171,7 +171,12 @@ namespace Tests
 			Assert.Same(Second, Timer.get_OnTimer());
 			Timer.OnTimer -= Second;
 			Assert.Null(Timer.get_OnTimer());
+			Timer.OnTimer += Handle;
+			Timer.OnTimer -= Handle;
+			Assert.Null(Timer.get_OnTimer());
 			Timer.Dispose();
+		}
+		void Handle(object Sender) {
 		}
 		[Fact]
 		public void NoThreadRunsInADesigner() {

@@ -253,7 +253,7 @@ namespace ValroVik
 		}
 		/// <summary>
 		/// Holds at most one handler. Add replaces rather than combines, and remove clears only
-		/// when given the same delegate reference. Adding A then B leaves only B, and removing A
+		/// when given an equal delegate. Adding A then B leaves only B, and removing A
 		/// afterwards changes nothing.
 		/// </summary>
 		public event Borland.Vcl.TNotifyEvent OnTimer {
@@ -263,7 +263,7 @@ namespace ValroVik
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove {
-				if (object.ReferenceEquals(get_OnTimer(), value)) {
+				if (get_OnTimer() == value) {
 					set_OnTimer(null);
 				}
 			}
