@@ -25,7 +25,7 @@ namespace ValroVik
 			// MaxInterval is MAX_UINT milliseconds expressed in seconds. For an Interval of
 			// 5000000, the loop sleeps 2 chunks of 2147483647 ms, then about 705032706 ms for the
 			// remainder.
-			double MaxInterval = +2.147483647000000E+006;
+			double MaxInterval = (double)ValroVik.Units.ValroVik.MAX_UINT / ValroVik.Units.ValroVik.TIMER_RESOLUTION;
 			double NatInterval;
 			double NoNatInterval;
 			while (!Terminated && Owner.FEnabled) {
@@ -36,11 +36,11 @@ namespace ValroVik
 					for (uint I = 1; I <= N; I++) {
 						CustomSleep(ValroVik.Units.ValroVik.MAX_UINT);
 					}
-					if (Borland.Delphi.Units.System.Int(NoNatInterval * 1000) > 0) {
-						CustomSleep((uint)checked((long)System.Math.Round(NoNatInterval * 1000)));
+					if (Borland.Delphi.Units.System.Int(NoNatInterval * ValroVik.Units.ValroVik.TIMER_RESOLUTION) > 0) {
+						CustomSleep((uint)checked((long)System.Math.Round(NoNatInterval * ValroVik.Units.ValroVik.TIMER_RESOLUTION)));
 					}
-				} else if (Borland.Delphi.Units.System.Int(Owner.FInterval * 1000) > 0) {
-					CustomSleep((uint)checked((long)System.Math.Round(Owner.FInterval * 1000)));
+				} else if (Borland.Delphi.Units.System.Int(Owner.FInterval * ValroVik.Units.ValroVik.TIMER_RESOLUTION) > 0) {
+					CustomSleep((uint)checked((long)System.Math.Round(Owner.FInterval * ValroVik.Units.ValroVik.TIMER_RESOLUTION)));
 				}
 				// Checked again after the sleep, so a Stop or Dispose during the sleep suppresses
 				// that event.
@@ -54,7 +54,7 @@ namespace ValroVik
 				if (!Owner.FCycled) {
 					Terminate();
 				}
-				(Owner.FCounter)++;
+				Owner.FCounter++;
 				if ((Owner.FRepeatCount != 0) && (Owner.FCounter >= Owner.FRepeatCount)) {
 					Terminate();
 				}
@@ -94,9 +94,7 @@ namespace ValroVik
 				FClassParent = Borland.Vcl.TThread.__n91075248e8f09c5a3bfe1d5a.__nb235c1e93c71e7796b98d39c;
 			}
 			public virtual object __n44d8890f883820620ec58307(TValroVik AOwner) {
-				object Result;
-				Result = new ValroVik.TTimerThread(AOwner);
-				return Result;
+				return new ValroVik.TTimerThread(AOwner);
 			}
 			static TTimerThreadClass() {
 				Instance = new ValroVik.TTimerThread.TTimerThreadClass();
