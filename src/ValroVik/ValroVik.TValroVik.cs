@@ -81,8 +81,7 @@ namespace ValroVik
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public bool NeedSynchronization {
 			get {
-				bool Result = FNeedSynchronization;
-				return Result;
+				return FNeedSynchronization;
 			}
 			set {
 				FNeedSynchronization = value;
@@ -94,8 +93,7 @@ namespace ValroVik
 		[System.ComponentModel.BrowsableAttribute(false)]
 		public double Version {
 			get {
-				double Result = FVersion;
-				return Result;
+				return FVersion;
 			}
 		}
 		/// <summary>
@@ -106,8 +104,8 @@ namespace ValroVik
 		public TValroVik(System.ComponentModel.Component AOwner) {
 			Borland.Vcl.TComponentHelper.Create(this, AOwner);
 			FRegistered = false;
-			FVersion = +1.140000000000000E+000;
-			FInterval = +1.000000000000000E+000;
+			FVersion = 1.14;
+			FInterval = 1.0;
 			FCycled = true;
 			FRepeatCount = 0;
 			FCounter = 0;
@@ -149,8 +147,7 @@ namespace ValroVik
 		/// event, so it reads 3 after the third firing.
 		/// </summary>
 		public int GetCycleNumber() {
-			int Result = FCounter;
-			return Result;
+			return FCounter;
 		}
 		/// <summary>
 		/// Always goes through UpdateTimer. Calling Start on a running timer therefore replaces the
@@ -174,8 +171,7 @@ namespace ValroVik
 		/// shared with whichever thread runs next.
 		/// </summary>
 		protected internal void UpdateTimer() {
-			const int csDesigning = 16;
-			if (((int)TComponentHelper.get_ComponentState(this) & csDesigning) == 0) {
+			if ((TComponentHelper.get_ComponentState(this) & TComponentState.csDesigning) == 0) {
 				if (FEnabled) {
 					if (FTimerThread != null) {
 						// Terminate only sets the flag. The old thread ends its loop on its own
@@ -195,8 +191,7 @@ namespace ValroVik
 		[System.ComponentModel.BrowsableAttribute(true)]
 		public bool Enabled {
 			get {
-				bool Result = FEnabled;
-				return Result;
+				return FEnabled;
 			}
 			set {
 				SetEnabled(value);
@@ -209,8 +204,7 @@ namespace ValroVik
 		[System.ComponentModel.BrowsableAttribute(true)]
 		public double Interval {
 			get {
-				double Result = FInterval;
-				return Result;
+				return FInterval;
 			}
 			set {
 				SetInterval(value);
@@ -220,8 +214,7 @@ namespace ValroVik
 		[System.ComponentModel.BrowsableAttribute(true)]
 		public bool Cycled {
 			get {
-				bool Result = FCycled;
-				return Result;
+				return FCycled;
 			}
 			set {
 				FCycled = value;
@@ -231,8 +224,7 @@ namespace ValroVik
 		[System.ComponentModel.BrowsableAttribute(true)]
 		public int RepeatCount {
 			get {
-				int Result = FRepeatCount;
-				return Result;
+				return FRepeatCount;
 			}
 			set {
 				FRepeatCount = value;
@@ -244,8 +236,7 @@ namespace ValroVik
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public Borland.Vcl.TNotifyEvent get_OnTimer() {
-			Borland.Vcl.TNotifyEvent Result = FOnTimer;
-			return Result;
+			return FOnTimer;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void set_OnTimer(Borland.Vcl.TNotifyEvent Value) {
@@ -272,8 +263,7 @@ namespace ValroVik
 		[System.ComponentModel.BrowsableAttribute(true)]
 		public TThreadPriority Priority {
 			get {
-				TThreadPriority Result = FPriority;
-				return Result;
+				return FPriority;
 			}
 			set {
 				SetPriority(value);
@@ -300,8 +290,7 @@ namespace ValroVik
 		}
 		[return: Borland.Vcl.TComponentName]
 		public string get_Name() {
-			string Result = GetName();
-			return Result;
+			return GetName();
 		}
 		public void set_Name([System.Runtime.InteropServices.In] [Borland.Vcl.TComponentName] string NewName) {
 			SetName(NewName);
@@ -321,8 +310,7 @@ namespace ValroVik
 		public object Tag {
 			[return: Borland.Vcl.Variant]
 			get {
-				object Result = GetTag();
-				return Result;
+				return GetTag();
 			}
 			[param: Borland.Vcl.Variant]
 			set {
@@ -592,9 +580,7 @@ namespace ValroVik
 			/// start run on every creation through this path.
 			/// </summary>
 			public virtual object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner) {
-				object Result;
-				Result = new ValroVik.TValroVik(AOwner);
-				return Result;
+				return new ValroVik.TValroVik(AOwner);
 			}
 			protected internal virtual void UpdateRegistry(bool Register, [System.Runtime.InteropServices.In] string ClassID, [System.Runtime.InteropServices.In] string ProgID) {
 				Borland.Vcl.TComponentHelper.UpdateRegistry(this, Register, ClassID, ProgID);
