@@ -1,5 +1,5 @@
 /*
- * The timer's jobs: registration, creation, running, control, priority, the single handler and
+ * What the timer does: registration, creation, running, control, priority, the single handler and
  * the designer. Counts and order only; intervals are short and never timed.
  */
 namespace Tests
